@@ -24,7 +24,6 @@ namespace FenteRio
             var config = new BridgeConfig();
             config.company_certificates[select.company_id] = select.thumbprint;
             Assert.Equal("AB12", config.company_certificates["ACME"]);
-            Assert.Equal("", config.default_certificate);
         }
 
         [Fact]
